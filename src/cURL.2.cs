@@ -19,7 +19,7 @@ namespace GPTtuning
         {
             List<ListFile> listFiles = new List<ListFile>();
 
-            string url = "https://api.openai.com/v1/files";
+            string url = baseUrl + "/files";
 
             try
             {

@@ -19,7 +19,7 @@ namespace GPTtuning
         {
             bool result = false;
 
-            string url = @"https://api.openai.com/v1/files";
+            string url = baseUrl + "/files";
             string purpose = "fine-tune";
 
             try
@@ -78,7 +78,7 @@ namespace GPTtuning
         {
             bool result = false;
 
-            var responseBody = await RunHttpClientAsync(@"https://api.openai.com/v1/files/" + id, null, HttpMethod.Delete, true);
+            var responseBody = await RunHttpClientAsync(baseUrl + "/files/" + id, null, HttpMethod.Delete, true);
             // An empty body is treated as failure; RunHttpClientAsync is expected to return ""
             // when the call fails.
             if (responseBody != "")
@@ -100,7 +100,7 @@ namespace GPTtuning
         {
             bool result = false;
 
-            var responseBody = await RunHttpClientAsync(@"https://api.openai.com/v1/files/" + file_id + "/content", null, HttpMethod.Get, false);
+            var responseBody = await RunHttpClientAsync(baseUrl + "/files/" + file_id + "/content", null, HttpMethod.Get, false);
             if (responseBody != "")
             {
                 // The body is written as text, so output_file is overwritten with the string as

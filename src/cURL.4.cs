@@ -15,7 +15,7 @@ namespace GPTtuning
         {
             List<ListModel> listModels = new List<ListModel>();
 
-            string results = await RunHttpClientAsync("https://api.openai.com/v1/models", null, HttpMethod.Get, true);
+            string results = await RunHttpClientAsync(baseUrl + "/models", null, HttpMethod.Get, true);
 
             if (results != "")
             {

@@ -24,7 +24,7 @@ namespace GPTtuning
 
             do
             {
-                string url = "https://api.openai.com/v1/fine_tuning/jobs";
+                string url = baseUrl + "/fine_tuning/jobs";
                 // The first request has no cursor, and later ones continue after the last job
                 // already collected.
                 if (last_id != "") url = url + "?after=" + last_id;// Continue on

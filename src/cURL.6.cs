@@ -14,8 +14,8 @@ namespace GPTtuning
         {
             bool status = false;
 
-            string resultstr = $"https://api.openai.com/v1/models/{model}" + $"?force=true";
-            resultstr = await RunHttpClientAsync(resultstr, null, HttpMethod.Delete, debugoutput:true);
+            string resultstr = $"{baseUrl}/models/{model}" + $"?force=true";
+            resultstr = await RunHttpClientAsync(resultstr, null, HttpMethod.Delete, bJsonResponse:true);
 
             // An empty string from RunHttpClientAsync means no usable reply, so false is returned
             // without parsing.
@@ -37,7 +37,7 @@ namespace GPTtuning
         {
             string id = "";
 
-            string url = $"https://api.openai.com/v1/fine_tuning/jobs";
+            string url = $"{baseUrl}/fine_tuning/jobs";
             // Property names become the JSON field names of the request body, so they must not be
             // renamed.
             var data = new
@@ -48,7 +48,7 @@ namespace GPTtuning
             };
 
             var postData = JsonConvert.SerializeObject(data);
-            string resultstr = await RunHttpClientAsync(url, postData, HttpMethod.Post, debugoutput:true);
+            string resultstr = await RunHttpClientAsync(url, postData, HttpMethod.Post, bJsonResponse:true);
 
             if (resultstr != "")
             {
@@ -68,8 +68,8 @@ namespace GPTtuning
         {
             bool status = false;
 
-            string url = $"https://api.openai.com/v1/fine_tuning/jobs/{fine_tune_id}/cancel";
-            string resultstr = await RunHttpClientAsync(url, null, HttpMethod.Post, debugoutput:true);
+            string url = $"{baseUrl}/fine_tuning/jobs/{fine_tune_id}/cancel";
+            string resultstr = await RunHttpClientAsync(url, null, HttpMethod.Post, bJsonResponse:true);
             if (resultstr != "")
             {
                 dynamic json = JsonConvert.DeserializeObject(resultstr);

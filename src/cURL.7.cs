@@ -7,13 +7,16 @@ using Newtonsoft.Json;
 using System.Windows.Forms;
 using System.Linq;
 using Microsoft.Win32;
-using static GPTtuning.JSONDocument;
 
 namespace GPTtuning
 {
     partial class cURL
     {
         public static string apiKey = "";
+        /// <summary>
+        /// The API address: OPENAI_BASE_URL when that is set, the real service otherwise.
+        /// </summary>
+        public static string baseUrl = Environment.GetEnvironmentVariable("OPENAI_BASE_URL") ?? "https://api.openai.com/v1";
         /// <summary>
         /// Pages through the job's event log with the "after" cursor and returns every event's
         /// message and created_at in the order received. The loop ends only when a response carries
@@ -25,7 +28,7 @@ namespace GPTtuning
             string last_id = "";
             while (true)
             {
-                string apiUrl = "https://api.openai.com/v1/fine_tuning/jobs/" + fine_tune_id + "/events";
+                string apiUrl = baseUrl + "/fine_tuning/jobs/" + fine_tune_id + "/events";
                 if (!string.IsNullOrEmpty(last_id))
                 {
                     apiUrl = apiUrl + "?after=" + last_id;
