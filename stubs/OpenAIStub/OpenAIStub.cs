@@ -53,7 +53,7 @@ namespace GPTtuning.Stubs
 			_listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 			foreach (var id in new[] { "gpt-3.5-turbo", "babbage-002", "davinci-002" })
 			{
-				_models.Add(new JObject { ["id"] = id, ["object"] = "model", ["created"] = Now(), ["owned_by"] = "system" });
+				_models.Add(new JObject { ["id"] = id, ["created"] = Now(), ["owned_by"] = "system" });
 			}
 		}
 
@@ -266,7 +266,6 @@ namespace GPTtuning.Stubs
 			var info = new JObject
 			{
 				["id"] = NewId("file-"),
-				["object"] = "file",
 				["bytes"] = data.Length,
 				["created_at"] = Now(),
 				["filename"] = filename,
@@ -300,7 +299,6 @@ namespace GPTtuning.Stubs
 				created = DateTime.UtcNow,
 				info = new JObject
 				{
-					["object"] = "fine_tuning.job",
 					["id"] = NewId("ftjob-"),
 					["model"] = model,
 					["created_at"] = Now(),
@@ -326,10 +324,8 @@ namespace GPTtuning.Stubs
 		{
 			job.events.Add(new JObject
 			{
-				["object"] = "fine_tuning.job.event",
 				["id"] = NewId("ftevent-"),
 				["created_at"] = new DateTimeOffset(at).ToUnixTimeSeconds(),
-				["level"] = "info",
 				["message"] = message
 			});
 		}
@@ -366,7 +362,7 @@ namespace GPTtuning.Stubs
 			{
 				string name = "ft:" + job.info["model"] + ":" + Organization + ":" + job.info["suffix"] + ":" + job.info["id"];
 				job.info["fine_tuned_model"] = name;
-				_models.Add(new JObject { ["id"] = name, ["object"] = "model", ["created"] = Now(), ["owned_by"] = Organization });
+				_models.Add(new JObject { ["id"] = name, ["created"] = Now(), ["owned_by"] = Organization });
 				string results = "job,fine_tuned_model,trained_tokens\n" + job.info["id"] + "," + name + "," + job.info["trained_tokens"] + "\n";
 				var result = AddFile("step_metrics.csv", "fine-tune-results", Encoding.UTF8.GetBytes(results));
 				((JArray)job.info["result_files"]).Add(result["id"]);
