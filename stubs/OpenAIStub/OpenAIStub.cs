@@ -113,7 +113,7 @@ namespace GPTtuning.Stubs
 					if (request.Headers["Authorization"] != "Bearer " + _apiKey)
 					{
 						status = 401;
-						reply = Error("Incorrect API key provided.", "invalid_request_error");
+						reply = Error("Incorrect API key provided.");
 					}
 					else
 					{
@@ -124,7 +124,7 @@ namespace GPTtuning.Stubs
 			catch (Exception ex)
 			{
 				status = 400;
-				reply = Error(ex.Message, "invalid_request_error");
+				reply = Error(ex.Message);
 			}
 			byte[] body = reply as byte[] ?? Encoding.UTF8.GetBytes(((JToken)reply).ToString(Formatting.None));
 			context.Response.StatusCode = status;
@@ -134,9 +134,15 @@ namespace GPTtuning.Stubs
 			context.Response.Close();
 		}
 
-		static JObject Error(string message, string type)
+		static JObject Error(string message)
 		{
-			return new JObject { ["error"] = new JObject { ["message"] = message, ["type"] = type } };
+			return new JObject { ["error"] = new JObject { ["message"] = message, ["type"] = "invalid_request_error" } };
+		}
+
+		static JObject NotFound(ref int status, string message)
+		{
+			status = 404;
+			return Error(message);
 		}
 
 		object Route(HttpListenerRequest request, ref int status)
@@ -158,8 +164,7 @@ namespace GPTtuning.Stubs
 					var model = _models.FirstOrDefault(m => (string)m["id"] == id && (string)m["owned_by"] == Organization);
 					if (model == null)
 					{
-						status = 404;
-						return Error("The model '" + id + "' does not exist or is not yours to delete.", "invalid_request_error");
+						return NotFound(ref status, "The model '" + id + "' does not exist or is not yours to delete.");
 					}
 					_models.Remove(model);
 					return new JObject { ["id"] = id, ["object"] = "model", ["deleted"] = true };
@@ -172,8 +177,7 @@ namespace GPTtuning.Stubs
 					var file = _files.FirstOrDefault(f => (string)f.info["id"] == id);
 					if (file == null)
 					{
-						status = 404;
-						return Error("No such file: " + id, "invalid_request_error");
+						return NotFound(ref status, "No such file: " + id);
 					}
 					if (method == "GET")
 					{
@@ -190,8 +194,7 @@ namespace GPTtuning.Stubs
 					var found = _jobs.FirstOrDefault(j => (string)j.info["id"] == id);
 					if (found == null)
 					{
-						status = 404;
-						return Error("No such fine-tuning job: " + id, "invalid_request_error");
+						return NotFound(ref status, "No such fine-tuning job: " + id);
 					}
 					if (method == "GET")
 					{
@@ -201,13 +204,12 @@ namespace GPTtuning.Stubs
 					if (jobStatus != "validating_files" && jobStatus != "running")
 					{
 						status = 400;
-						return Error("Job has already completed: " + jobStatus, "invalid_request_error");
+						return Error("Job has already completed: " + jobStatus);
 					}
 					Finish(found, "cancelled", "Fine-tuning job cancelled.", DateTime.UtcNow);
 					return found.info;
 			}
-			status = 404;
-			return Error("Unknown request: " + method + " " + request.Url.AbsolutePath, "invalid_request_error");
+			return NotFound(ref status, "Unknown request: " + method + " " + request.Url.AbsolutePath);
 		}
 
 		static JObject List(List<JObject> items, bool hasMore)
@@ -287,12 +289,12 @@ namespace GPTtuning.Stubs
 			if (!_files.Any(f => (string)f.info["id"] == trainingFile))
 			{
 				status = 400;
-				return Error("Invalid file ID: " + trainingFile, "invalid_request_error");
+				return Error("Invalid file ID: " + trainingFile);
 			}
 			if (!_models.Any(m => (string)m["id"] == model && (string)m["owned_by"] == "system"))
 			{
 				status = 400;
-				return Error("Model " + model + " is not available for fine-tuning.", "invalid_request_error");
+				return Error("Model " + model + " is not available for fine-tuning.");
 			}
 			var job = new Job
 			{
