@@ -62,6 +62,8 @@ namespace GPTtuning
 			}
 			// Validation checks only the display text, so _fileID is set whenever this line runs;
 			// it is filled only together with that text after an OK from FormFiles.
+			// The button stays disabled while the request runs, so a second click starts no second job.
+			buttonCreate.Enabled = false;
 			string id = await cURL.CreateFineTuneAsync(_fileID, comboBoxModel.Text, textBoxSuffix.Text);
 			if (id != "")
 			{

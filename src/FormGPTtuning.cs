@@ -53,7 +53,7 @@ namespace GPTtuning
             List<ListModel> listModels = await cURL.GetListModelsAsync();
             // If the model list is empty, the jobs are not fetched and the list stays cleared.
             // This is needed because the deletion check below depends on the model list.
-            if (listModels == null || 0 < listModels.Count)
+            if (listModels != null && 0 < listModels.Count)
             {
                 List<ListFineTuningJob> FineTunes = await cURL.GetListFineTuningJobsAsync();
                 foreach (var f in FineTunes)

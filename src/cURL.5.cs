@@ -32,7 +32,7 @@ namespace GPTtuning
                 // The final argument true is passed through to RunHttpClientAsync unchanged.
                 var responsejson = await RunHttpClientAsync(url, null, HttpMethod.Get,true);// Call GET OpenAI FindTune jobs
 
-                if (responsejson != "")//ignore empty responses
+                if (responsejson != "")//an empty response means the request failed
                 {
                     // The parsed JObject is used through dynamic, so members such as @object, data
                     // and has_more are resolved at run time.
@@ -107,11 +107,13 @@ namespace GPTtuning
                         }
                     }
 
-                    // The loop ends only when has_more is exactly false; every other case,
-                    // including a missing has_more, requests another page.
+                    // Besides a failed request, the loop ends only when has_more is exactly false;
+                    // every other case, including a missing has_more, requests another page.
                     if (responseDictionary.has_more == false)//if has_more element false then we are done
                         break;
                 }
+                else
+                    break;// a failed request ends the paging
 
             } while (true);
 

@@ -19,8 +19,8 @@ namespace GPTtuning
         public static string baseUrl = Environment.GetEnvironmentVariable("OPENAI_BASE_URL") ?? "https://api.openai.com/v1";
         /// <summary>
         /// Pages through the job's event log with the "after" cursor and returns every event's
-        /// message and created_at in the order received. The loop ends only when a response carries
-        /// has_more == false.
+        /// message and created_at in the order received. The loop ends when a response carries
+        /// has_more == false or a request fails.
         /// </summary>
         public static async Task<List<ListFineTuneEvent>> ListFineTuningJobEventsAsync(string fine_tune_id )
         {
@@ -34,7 +34,7 @@ namespace GPTtuning
                     apiUrl = apiUrl + "?after=" + last_id;
                 }
                 string content = await cURL.RunHttpClientAsync(apiUrl, null, HttpMethod.Get, true);
-                // An empty response skips the has_more check and loops again with the same cursor.
+                // An empty response means the request failed, and ends the paging.
                 if ( content != "" )
                 {
                     dynamic j = JsonConvert.DeserializeObject(content);
@@ -58,6 +58,10 @@ namespace GPTtuning
                     {
                         break;
                     }
+                }
+                else
+                {
+                    break;
                 }
             }
             return fine_tune_events;

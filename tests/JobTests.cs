@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using GPTtuning.Stubs;
@@ -12,8 +14,8 @@ namespace GPTtuning.Tests
 {
 	/// <summary>
 	/// The jobs, through cURL as the forms call it, against the OpenAI API stand-in (stubs/).
-	/// A failed request shows a message box, which would block the run: only paths without one are
-	/// taken here.
+	/// A failed request shows a message box, which would block the run: where a path shows one,
+	/// ClosingMessageBoxes closes it.
 	/// </summary>
 	public class JobTests : IDisposable
 	{
@@ -63,6 +65,36 @@ namespace GPTtuning.Tests
 			throw new TimeoutException(jobId + " never became " + status);
 		}
 
+		/// <summary>
+		/// Runs a call while another thread closes each message box it shows, and fails when the call
+		/// has not ended after ten seconds.
+		/// </summary>
+		static async Task<T> ClosingMessageBoxes<T>(Func<Task<T>> call)
+		{
+			bool done = false;
+			new Thread(() =>
+			{
+				while (!done)
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+					{
+						box.BeginInvoke((Action)box.Close);
+					}
+					Thread.Sleep(100);
+				}
+			}) { IsBackground = true }.Start();
+			try
+			{
+				Task<T> task = call();
+				Assert.Same(task, await Task.WhenAny(task, Task.Delay(10000)));
+				return await task;
+			}
+			finally
+			{
+				done = true;
+			}
+		}
+
 		[Fact]
 		public async Task FilesAreUploadedListedDownloadedAndDeleted()
 		{
@@ -91,8 +123,26 @@ namespace GPTtuning.Tests
 		public async Task ACreatedJobSucceedsWithItsModelListed()
 		{
 			string file = await Upload("train.jsonl", Good);
-			string id = await cURL.CreateFineTuneAsync(file, "gpt-3.5-turbo", "mybot");
-			Assert.False(cURL.bError);
+			// Through the dialog, as the training file's 選択 leaves it: a double click on 作成開始
+			// starts one job.
+			WindowsFormsSynchronizationContext.AutoInstall = false;
+			string id;
+			using (var form = new FormCreateFineTuningJob())
+			{
+				typeof(FormCreateFineTuningJob).GetField("_fileID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+				form.Controls["textBoxTrainingFile"].Text = "train.jsonl(" + file + ")";
+				form.Controls["textBoxSuffix"].Text = "mybot";
+				form.Show();
+				var create = (Button)form.Controls["buttonCreate"];
+				create.PerformClick();
+				create.PerformClick();
+				for (int i = 0; i < 100 && form.DialogResult != DialogResult.OK; i++)
+				{
+					await Task.Delay(100);
+				}
+				id = form._fineTuningJobID;
+			}
+			Assert.Single(await cURL.GetListFineTuningJobsAsync());
 
 			var job = await WaitFor(id, "succeeded");
 			Assert.Equal("ft:gpt-3.5-turbo:" + OpenAIStub.Organization + ":mybot:" + id, job.fine_tuned_model);
@@ -102,8 +152,12 @@ namespace GPTtuning.Tests
 			Assert.Contains(await cURL.GetListModelsAsync(), m => m.id == job.fine_tuned_model);
 		}
 
+		/// <summary>
+		/// Jobs and events are listed across pages; a failed request shows its error and ends the
+		/// paging.
+		/// </summary>
 		[Fact]
-		public async Task JobsAndTheirEventsAreListedAcrossPages()
+		public async Task JobsAndTheirEventsAreListedAcrossPagesUntilARequestFails()
 		{
 			string file = await Upload("train.jsonl", Good);
 			var ids = new[]
@@ -120,6 +174,11 @@ namespace GPTtuning.Tests
 			Assert.Equal(4, events.Count);
 			Assert.StartsWith("The job has successfully completed", events.First().message);
 			Assert.StartsWith("Created fine-tuning job: " + ids[0], events.Last().message);
+
+			cURL.apiKey = "sk-wrong";
+			Assert.Empty(await ClosingMessageBoxes(cURL.GetListFineTuningJobsAsync));
+			Assert.Empty(await ClosingMessageBoxes(() => cURL.ListFineTuningJobEventsAsync(ids[0])));
+			Assert.True(cURL.bError);
 		}
 
 		[Fact]
