@@ -80,7 +80,7 @@ namespace GPTtuning
             listViewFineTunes.TabIndex = 0;
             listViewFineTunes.UseCompatibleStateImageBehavior = false;
             listViewFineTunes.View = View.Details;
-            listViewFineTunes.ColumnClick += listViewModels_ColumnClick;
+            listViewFineTunes.ColumnClick += listViewFineTunes_ColumnClick;
             // 
             // columnHeader_id
             // 
@@ -298,7 +298,7 @@ namespace GPTtuning
             StartPosition = FormStartPosition.CenterScreen;
             Text = "GPTチューニング";
             Load += FormGPTtuning_Load;
-            Shown += FormGPTFineTuning_Shown;
+            Shown += FormGPTtuning_Shown;
             contextMenuStrip1.ResumeLayout(false);
             ResumeLayout(false);
             PerformLayout();

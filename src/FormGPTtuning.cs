@@ -163,7 +163,7 @@ namespace GPTtuning
             Cursor = Cursors.Default;
         }
 
-        private void listViewModels_ColumnClick(object sender, ColumnClickEventArgs e)
+        private void listViewFineTunes_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             // Only the sort column changes on a click. The comparer's single STRING mode is set
             // once in the constructor.
@@ -350,7 +350,7 @@ namespace GPTtuning
             }
         }
 
-        private async void FormGPTFineTuning_Shown(object sender, EventArgs e)
+        private async void FormGPTtuning_Shown(object sender, EventArgs e)
         {
             bool bApiKey = false;
             {
@@ -359,12 +359,12 @@ namespace GPTtuning
                 string strConfigFile = Path.ChangeExtension(Application.ExecutablePath, ".json");
                 if (File.Exists(strConfigFile))
                 {
-                    dynamic eTuning = JsonConvert.DeserializeObject(File.ReadAllText(strConfigFile));
+                    dynamic config = JsonConvert.DeserializeObject(File.ReadAllText(strConfigFile));
                     // A missing or empty OpenAI_ApiKey leaves the key unset, which routes the user
                     // to the settings dialog below.
-                    if (!string.IsNullOrEmpty(Convert.ToString(eTuning.OpenAI_ApiKey)))
+                    if (!string.IsNullOrEmpty(Convert.ToString(config.OpenAI_ApiKey)))
                     {
-                        cURL.apiKey = Convert.ToString(eTuning.OpenAI_ApiKey);
+                        cURL.apiKey = Convert.ToString(config.OpenAI_ApiKey);
                         bApiKey = true;
                     }
                 }

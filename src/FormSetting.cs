@@ -10,7 +10,7 @@ namespace GPTtuning
         System.ComponentModel.IContainer components;
         Button buttonSave;
         System.Windows.Forms.TextBox textBoxOpenAI_ApiKey;
-        Label labelSuffix;
+        Label labelOpenAI_ApiKey;
         System.Windows.Forms.TextBox textBoxChatAgent_Email;
         Label label1;
         RichTextBox richTextBox1;
@@ -70,7 +70,7 @@ namespace GPTtuning
         {
             buttonSave = new System.Windows.Forms.Button();
             textBoxOpenAI_ApiKey = new System.Windows.Forms.TextBox();
-            labelSuffix = new System.Windows.Forms.Label();
+            labelOpenAI_ApiKey = new System.Windows.Forms.Label();
             textBoxChatAgent_Email = new System.Windows.Forms.TextBox();
             label1 = new System.Windows.Forms.Label();
             richTextBox1 = new System.Windows.Forms.RichTextBox();
@@ -99,14 +99,14 @@ namespace GPTtuning
             textBoxOpenAI_ApiKey.Size = new System.Drawing.Size(517, 27);
             textBoxOpenAI_ApiKey.TabIndex = 1;
             // 
-            // labelSuffix
+            // labelOpenAI_ApiKey
             // 
-            labelSuffix.AutoSize = true;
-            labelSuffix.Location = new System.Drawing.Point(36, 40);
-            labelSuffix.Name = "labelSuffix";
-            labelSuffix.Size = new System.Drawing.Size(161, 19);
-            labelSuffix.TabIndex = 6;
-            labelSuffix.Text = "OpenAI APIキー(必須)";
+            labelOpenAI_ApiKey.AutoSize = true;
+            labelOpenAI_ApiKey.Location = new System.Drawing.Point(36, 40);
+            labelOpenAI_ApiKey.Name = "labelOpenAI_ApiKey";
+            labelOpenAI_ApiKey.Size = new System.Drawing.Size(161, 19);
+            labelOpenAI_ApiKey.TabIndex = 6;
+            labelOpenAI_ApiKey.Text = "OpenAI APIキー(必須)";
             // 
             // textBoxChatAgent_Email
             // 
@@ -173,7 +173,7 @@ namespace GPTtuning
             Controls.Add(textBoxChatAgent_Email);
             Controls.Add(label1);
             Controls.Add(textBoxOpenAI_ApiKey);
-            Controls.Add(labelSuffix);
+            Controls.Add(labelOpenAI_ApiKey);
             Controls.Add(buttonSave);
             Font = new System.Drawing.Font("Meiryo UI", 11.25F);
             FormBorderStyle = FormBorderStyle.FixedDialog;

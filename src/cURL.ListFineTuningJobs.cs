@@ -69,40 +69,40 @@ namespace GPTtuning
                         while (i < responseDictionary.data.Count)
                         {
 
-                            var temp = new ListFineTuningJob();
+                            var job = new ListFineTuningJob();
 
 
-                            temp.id = (string)responseDictionary.data[i]["id"];
+                            job.id = (string)responseDictionary.data[i]["id"];
                             // After the loop over this page, last_id holds the id of the page's
                             // final job, which becomes the "after" cursor for the next request.
                             last_id = (string)responseDictionary.data[i]["id"];// remember for the next page
-                            temp.model = (string)responseDictionary.data[i]["model"];
+                            job.model = (string)responseDictionary.data[i]["model"];
                             // Unix seconds, for example 1702677598, fit in an int, so the plain
                             // cast holds for current timestamps.
-                            temp.created_at = (int)responseDictionary.data[i]["created_at"];// 1702677598
+                            job.created_at = (int)responseDictionary.data[i]["created_at"];// 1702677598
                             // The nullable cast maps a JSON null, as on jobs that have not
                             // finished, to null instead of throwing.
-                            temp.finished_at = (int?)responseDictionary.data[i]["finished_at"];//1702680142
+                            job.finished_at = (int?)responseDictionary.data[i]["finished_at"];//1702680142
 
-                            temp.fine_tuned_model = (string)responseDictionary.data[i]["fine_tuned_model"];
-                            temp.organization_id = (string)responseDictionary.data[i]["organization_id"];
+                            job.fine_tuned_model = (string)responseDictionary.data[i]["fine_tuned_model"];
+                            job.organization_id = (string)responseDictionary.data[i]["organization_id"];
 
                             // Copies result_files only when the key is present, so the field keeps
                             // its default otherwise.
                             if (responseDictionary.data[i]["result_files"] != null)
-                                temp.result_files = responseDictionary.data[i]["result_files"].ToObject<List<string>>();
+                                job.result_files = responseDictionary.data[i]["result_files"].ToObject<List<string>>();
 
-                            temp.status = (string)responseDictionary.data[i]["status"];
-                            temp.validation_file = (string)responseDictionary.data[i]["validation_file"];
-                            temp.training_file = (string)responseDictionary.data[i]["training_file"];
+                            job.status = (string)responseDictionary.data[i]["status"];
+                            job.validation_file = (string)responseDictionary.data[i]["validation_file"];
+                            job.training_file = (string)responseDictionary.data[i]["training_file"];
 
                             // Only an integer n_epochs is copied, so any other value or a missing
                             // hyperparameters object leaves n_epochs unset.
                             if (responseDictionary.data[i]?.hyperparameters?.n_epochs?.Type == JTokenType.Integer)
-                                temp.n_epochs = (int?)responseDictionary.data[i]["hyperparameters"]["n_epochs"];// 1
+                                job.n_epochs = (int?)responseDictionary.data[i]["hyperparameters"]["n_epochs"];// 1
 
-                            temp.trained_tokens = (int?)responseDictionary.data[i]["trained_tokens"];//457150
-                            ret.Add(temp);//collect into return variable list
+                            job.trained_tokens = (int?)responseDictionary.data[i]["trained_tokens"];//457150
+                            ret.Add(job);//collect into return variable list
                             i++;
                         }
                     }
