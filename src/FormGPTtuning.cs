@@ -94,29 +94,22 @@ namespace GPTtuning
                     }
                     if (bAdd)
                     {
-                        string id = f.id;
-                        string fine_tuned_model = f.fine_tuned_model;
-                        string model = f.model;
-                        string created_at;
-                        DateTime dt = Program.FromUnixTime(f.created_at);
                         // The created and finished times share one display format. A missing
                         // finish time is shown as an empty cell.
-                        created_at = dt.ToString("yyyy/MM/dd HH:mm:ss");
+                        string created_at = Program.FromUnixTime(f.created_at).ToString("yyyy/MM/dd HH:mm:ss");
                         string finished_at = "";
                         if (f.finished_at != null)
                         {
-                            dt = Program.FromUnixTime(f.finished_at.Value);
-                            finished_at = dt.ToString("yyyy/MM/dd HH:mm:ss");
+                            finished_at = Program.FromUnixTime(f.finished_at.Value).ToString("yyyy/MM/dd HH:mm:ss");
                         }
                         string deleted = "";
                         // The "*" marker is set only when the job names a tuned model, so the
                         // Delete and Copy handlers can rely on column 3 meaning the model existed
                         // and was removed.
-                        if (fine_tuned_model != null && bDeleted)
+                        if (f.fine_tuned_model != null && bDeleted)
                         {
                             deleted = "*";
                         }
-                        string status = f.status;
                         string result_files = "";
                         // Result file IDs are joined with commas and no spaces, for example "a,b".
                         // An empty list gives "".
@@ -128,16 +121,13 @@ namespace GPTtuning
                             }
                             result_files += f.result_files[i];
                         }
-                        string organization_id = f.organization_id;
-                        string validation_file = f.validation_file;
-                        string training_file = f.training_file;
                         string n_epochs = f.n_epochs.ToString();
                         string trained_tokens = f.trained_tokens.ToString();
 
                         // The order of this array must match the column order set in the designer,
                         // because the menu handlers read cells by index: 0 is the job ID, 2 the
                         // tuned model name and 3 the deletion marker.
-                        var viItem = new ListViewItem(new string[] { id, status, fine_tuned_model, deleted, model, created_at, finished_at, result_files, organization_id, training_file, validation_file, n_epochs, trained_tokens });
+                        var viItem = new ListViewItem(new string[] { f.id, f.status, f.fine_tuned_model, deleted, f.model, created_at, finished_at, result_files, f.organization_id, f.training_file, f.validation_file, n_epochs, trained_tokens });
 
                         listViewFineTunes.Items.Add(viItem);
                     }

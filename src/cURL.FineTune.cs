@@ -14,8 +14,8 @@ namespace GPTtuning
         {
             bool status = false;
 
-            string resultstr = $"{baseUrl}/models/{model}" + $"?force=true";
-            resultstr = await RunHttpClientAsync(resultstr, null, HttpMethod.Delete, bJsonResponse:true);
+            string url = $"{baseUrl}/models/{model}?force=true";
+            string resultstr = await RunHttpClientAsync(url, null, HttpMethod.Delete, bJsonResponse:true);
 
             // An empty string from RunHttpClientAsync means no usable reply, so false is returned
             // without parsing.
